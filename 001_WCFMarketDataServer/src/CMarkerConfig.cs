@@ -1,0 +1,47 @@
+using System;
+
+namespace WCFMarketDataServer
+{
+    class CMarkerConfig
+    {
+        public const int g_MaxCMDMsgQueueSz = 100;
+        public const int g_MinCMDMsgQueuewaitMs  = 5;
+        public const int g_MinLogMsgThresholdSec = 10;
+
+        static public bool g_bDiagnoseTick = true;
+
+        public static void LogError(string sMsg)
+        {
+            Log("ERROR: " + sMsg);
+        }
+        public static void LogWarning(string sMsg)
+        {
+            Log("WARNING: " + sMsg);
+        }
+
+        public static void LogInfo(string sMsg)
+        {
+            Log(sMsg);
+        }
+        public static void LogExcptn(Exception ex)
+        {
+            Log(String.Format("ERROR: {0} \r\n {1}", ex.Message, ex.StackTrace));
+        }
+
+        private static string Log(string sText)
+        {
+            // Locking Console.Out keeps the prefix and the text of one entry together when several
+            // threads log at once.
+            lock (Console.Out)
+            {
+                // The "hh" format is a 12-hour clock with no AM/PM marker, so 01:00 and 13:00
+                // print alike.
+                Console.Write("(" + System.DateTime.Now.ToString("hh:mm:ss") + " - " + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("00000") + ")  ");
+                Console.WriteLine(sText);
+            }
+
+            return sText;
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WFCTickerWindow
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -31,6 +31,8 @@ namespace WCFMarketDataServer
                     DTypeDictionary.InitializeDictionary();
                     DataSourceDictionary.InitializeDictionary();
                     DataFieldDefDictionary.InitializeDictionary();
+
+                    g_DictionariesLoadedEvent.Set();
                 }
                 );
 
@@ -52,6 +54,9 @@ namespace WCFMarketDataServer
                 // Metadata is published over HTTP on a separate port from the net.tcp service.
                 pServiceMetadataBehaviour.HttpGetUrl = new Uri("http://localhost:8081/MarketData");
                 pServiceHost.Description.Behaviors.Add(pServiceMetadataBehaviour);
+
+                // Neither a request nor a feed may see the dictionaries before they are filled.
+                g_DictionariesLoadedEvent.WaitOne();
 
                 CMarkerConfig.LogInfo("Open the service host...");
                 pServiceHost.Open();

@@ -84,7 +84,7 @@ namespace WCFMarketDataServer
             {
                 // Only the first subscriber to an item triggers a feed subscription; later ones
                 // are added locally.
-                m_ClientSubs.Add(_pDataFieldUniqueMgr, _pih = new Dictionary<IClientCallback, HashSet<int>>());
+                m_ClientSubs.Add(_pDataFieldUniqueMgr, _pih = new Dictionary<IClientCallback, HashSet<int>>(CClientCallbackComparer.g_Instance));
                 _pih.Add(pIClientCallback, _pHashInt = new HashSet<int>());
                 _pHashInt.Add(iClientRoutingId);
 

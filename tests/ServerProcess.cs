@@ -64,6 +64,7 @@ namespace MarketDataTests
         {
             m_Process.StandardInput.WriteLine();
             Assert.True(m_Process.WaitForExit(30000), "Server did not exit:\n" + Output);
+            // Without a timeout, this also waits until the redirected output has been read to its end.
             m_Process.WaitForExit();
             return m_Process.ExitCode;
         }

@@ -32,7 +32,7 @@ namespace WCFMarketDataServer
 
         public static bool operator >(DataFieldUniqueMgr left, DataFieldUniqueMgr right)
         {
-            return ((string.Compare(left.m_sSymbol, right.m_sSymbol) > 0) && (left.m_iDataFieldDefId < right.m_iDataFieldDefId)) == true;
+            return ((string.Compare(left.m_sSymbol, right.m_sSymbol) > 0) && (left.m_iDataFieldDefId > right.m_iDataFieldDefId)) == true;
         }
         public override bool Equals(object obj)
         {

@@ -34,9 +34,7 @@ namespace WCFMarketDataServer
             // threads log at once.
             lock (Console.Out)
             {
-                // The "hh" format is a 12-hour clock with no AM/PM marker, so 01:00 and 13:00
-                // print alike.
-                Console.Write("(" + System.DateTime.Now.ToString("hh:mm:ss") + " - " + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("00000") + ")  ");
+                Console.Write("(" + System.DateTime.Now.ToString("HH:mm:ss") + " - " + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("00000") + ")  ");
                 Console.WriteLine(sText);
             }
 

@@ -41,7 +41,7 @@ namespace WFCTickerWindow
             if (ctrlLstLog.Items.Count > 25) {
                 ctrlLstLog.Items.RemoveAt(ctrlLstLog.Items.Count - 1);
             }
-            ctrlLstLog.Items.Insert(0, String.Format("{0} - {1}", DateTime.Now.ToString("hh:mm:ss"), sMsg));
+            ctrlLstLog.Items.Insert(0, String.Format("{0} - {1}", DateTime.Now.ToString("HH:mm:ss"), sMsg));
         }
 
         private void ctrlBtnConnect_Click(object sender, RoutedEventArgs e)

@@ -49,11 +49,16 @@ namespace WFCTickerWindow
             try
             {
                 // The old client is closed in its own try block, so a failure to close is logged
-                // and a new connection is still attempted.
+                // and a new connection is still attempted. A client that never opened or has
+                // faulted cannot be closed, so it is aborted to release its channel.
                 if ((m_pMarketDataClient != null) && (m_pMarketDataClient.State == CommunicationState.Opened))
                 {
                     Log("Closing connection...");
                     m_pMarketDataClient.Close();
+                }
+                else if (m_pMarketDataClient != null)
+                {
+                    m_pMarketDataClient.Abort();
                 }
             }
             catch (Exception ex)

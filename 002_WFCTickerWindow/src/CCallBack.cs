@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using WFCTickerWindow.CMarketDataProxy;
 
 namespace WFCTickerWindow
@@ -16,14 +15,10 @@ namespace WFCTickerWindow
         public void SendTickUpdate(TickUpdate pTickUpdate)
         {
 
-            // Returns at once, so the service's callback thread never waits for the UI; a pool
-            // thread blocks on Dispatcher.Invoke until Log has run.
-            ThreadPool.QueueUserWorkItem((object o) =>
-            {
-                TickUpdate tickUpdate = o as TickUpdate;
-                m_pWindowTicker.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
-                                              new Action<string>(m_pWindowTicker.Log), TickUpdateToString(tickUpdate));
-            }, pTickUpdate);
+            // Returns at once, so the service's callback thread never waits for the UI; the
+            // dispatcher runs the queued Log calls in the order the ticks arrived.
+            m_pWindowTicker.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
+                                              new Action<string>(m_pWindowTicker.Log), TickUpdateToString(pTickUpdate));
         }
 
         public IAsyncResult BeginSendTickUpdate(TickUpdate pTickUpdate, AsyncCallback callback, object asyncState)

@@ -13,7 +13,7 @@ namespace WCFMarketDataServer
         public readonly int m_iDataSource;
         public readonly string m_sDataSourceName;
 
-        protected CMsgTimer m_CMsgTimerTrace = new CMsgTimer(10);
+        protected CMsgTimer m_CMsgTimerTrace = new CMsgTimer(CMarkerConfig.g_MinLogMsgThresholdSec);
 
         /// <summary>
         // ClientCallback

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 
 namespace WCFMarketDataServer
@@ -13,10 +12,10 @@ namespace WCFMarketDataServer
     {
         public delegate void QueueCallback(IMDMessage pIMDMessage);
 
-        Queue<IMDMessage> m_CMDMsQueue = new Queue<IMDMessage>(100);
-        protected CMsgTimer m_CMsgTimerQueue = new CMsgTimer(10);
+        Queue<IMDMessage> m_CMDMsgQueue = new Queue<IMDMessage>(CMarkerConfig.g_MaxCMDMsgQueueSz);
+        protected CMsgTimer m_CMsgTimerQueue = new CMsgTimer(CMarkerConfig.g_MinLogMsgThresholdSec);
 
-        protected CMsgTimer m_CMsgTimer = new CMsgTimer(10);
+        protected CMsgTimer m_CMsgTimer = new CMsgTimer(CMarkerConfig.g_MinLogMsgThresholdSec);
 
         QueueCallback m_QueueCallback;
 
@@ -30,23 +29,23 @@ namespace WCFMarketDataServer
 
         public void PushUpdate(IMDMessage pIMDMessage)
         {
-            lock (m_CMDMsQueue)
+            lock (m_CMDMsgQueue)
             {
                 // Once more than 100 messages are queued, the oldest is dropped before the new one
                 // is added, so the queue holds at most 101 items.
-                if (100 < m_CMDMsQueue.Count)
+                if (CMarkerConfig.g_MaxCMDMsgQueueSz < m_CMDMsgQueue.Count)
                 {
-                    m_CMDMsQueue.Dequeue();
+                    m_CMDMsgQueue.Dequeue();
 
                     // The warning goes through a timer so a sustained overflow does not flood the
                     // log.
                     if (m_CMsgTimerQueue.Signal() == true)
                     {
-                        CMarkerConfig.LogWarning(string.Format("Queue for is full. Size is {0}", m_CMDMsQueue.Count));
+                        CMarkerConfig.LogWarning(string.Format("Queue for is full. Size is {0}", m_CMDMsgQueue.Count));
                     }
                 }
 
-                m_CMDMsQueue.Enqueue(pIMDMessage);
+                m_CMDMsgQueue.Enqueue(pIMDMessage);
             }
         }
 
@@ -61,19 +60,19 @@ namespace WCFMarketDataServer
                 // idle is about 5 ms.
                 while (!Program.g_TerminatingExecutableEvent.WaitOne(0, false))
                 {
-                    lock (m_CMDMsQueue)
+                    lock (m_CMDMsgQueue)
                     {
                         // Only the dequeue is under the lock; the callback runs outside it so
                         // producers are not blocked during delivery.
-                        if ((iSize = m_CMDMsQueue.Count) != 0)
+                        if ((iSize = m_CMDMsgQueue.Count) != 0)
                         {
-                            pIMDMessage = m_CMDMsQueue.Dequeue();
+                            pIMDMessage = m_CMDMsgQueue.Dequeue();
                         }
                     }
 
                     if (iSize == 0)
                     {
-                        System.Threading.Thread.Sleep(5);
+                        Thread.Sleep(CMarkerConfig.g_MinCMDMsgQueuewaitMs);
                     }
                     else
                     {

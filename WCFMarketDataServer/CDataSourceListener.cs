@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace WCFMarketDataServer
 {
@@ -44,9 +43,9 @@ namespace WCFMarketDataServer
         List<DataFieldUniqueMgr> _ToRemoveSymbols = new List<DataFieldUniqueMgr>();
 
         DataFieldUniqueMgr _pDataFieldUniqueMgr;
-        Dictionary<IClientCallback, HashSet<int>> _pih;
+        Dictionary<IClientCallback, HashSet<int>> _pClientRoutes;
         TickUpdate _pTickUpdate;
-        HashSet<int> _pHashInt;
+        HashSet<int> _pRouteIds;
         IClientCallback _pIClientCallback;
 
         public override string ToString()
@@ -63,30 +62,30 @@ namespace WCFMarketDataServer
 
             if (m_ClientSubs.ContainsKey(_pDataFieldUniqueMgr) == true)
             {
-                _pih = m_ClientSubs[_pDataFieldUniqueMgr];
+                _pClientRoutes = m_ClientSubs[_pDataFieldUniqueMgr];
 
-                if (_pih.ContainsKey(pIClientCallback) == true)
+                if (_pClientRoutes.ContainsKey(pIClientCallback) == true)
                 {
-                    _pHashInt = _pih[pIClientCallback];
+                    _pRouteIds = _pClientRoutes[pIClientCallback];
 
-                    if (_pHashInt.Contains(iClientRoutingId) == false)
+                    if (_pRouteIds.Contains(iClientRoutingId) == false)
                     {
-                        _pHashInt.Add(iClientRoutingId);
+                        _pRouteIds.Add(iClientRoutingId);
                     }
                 }
                 else
                 {
-                    _pih.Add(pIClientCallback, _pHashInt = new HashSet<int>());
-                    _pHashInt.Add(iClientRoutingId);
+                    _pClientRoutes.Add(pIClientCallback, _pRouteIds = new HashSet<int>());
+                    _pRouteIds.Add(iClientRoutingId);
                 }
             }
             else
             {
                 // Only the first subscriber to an item triggers a feed subscription; later ones
                 // are added locally.
-                m_ClientSubs.Add(_pDataFieldUniqueMgr, _pih = new Dictionary<IClientCallback, HashSet<int>>(CClientCallbackComparer.g_Instance));
-                _pih.Add(pIClientCallback, _pHashInt = new HashSet<int>());
-                _pHashInt.Add(iClientRoutingId);
+                m_ClientSubs.Add(_pDataFieldUniqueMgr, _pClientRoutes = new Dictionary<IClientCallback, HashSet<int>>(CClientCallbackComparer.g_Instance));
+                _pClientRoutes.Add(pIClientCallback, _pRouteIds = new HashSet<int>());
+                _pRouteIds.Add(iClientRoutingId);
 
                 CDataSourceManager.g_DataSource[m_sDataSourceName].Subscribe(_pDataFieldUniqueMgr);
             }
@@ -101,28 +100,26 @@ namespace WCFMarketDataServer
 
             if (m_ClientSubs.ContainsKey(_pDataFieldUniqueMgr) == true)
             {
-                _pih = m_ClientSubs[_pDataFieldUniqueMgr];
+                _pClientRoutes = m_ClientSubs[_pDataFieldUniqueMgr];
 
-                _pIClientCallback = pIClientCallback;
-
-                if (_pih.ContainsKey(_pIClientCallback) == true)
+                if (_pClientRoutes.ContainsKey(pIClientCallback) == true)
                 {
-                    _pHashInt = _pih[_pIClientCallback];
+                    _pRouteIds = _pClientRoutes[pIClientCallback];
 
                     // Remove clientroute from set. Set could be empty
-                    if (_pHashInt.Contains(iClientRoutingId) == true)
+                    if (_pRouteIds.Contains(iClientRoutingId) == true)
                     {
-                        _pHashInt.Remove(iClientRoutingId);
+                        _pRouteIds.Remove(iClientRoutingId);
                     }
 
                     // Set could be empty one or more client routes are removed
-                    if (_pHashInt.Count == 0)
+                    if (_pRouteIds.Count == 0)
                     {
-                        _pih.Remove(_pIClientCallback);
+                        _pClientRoutes.Remove(pIClientCallback);
                     }
 
                     // set is empty when 0 client routes is mapped to the callback
-                    if (_pih.Count == 0)
+                    if (_pClientRoutes.Count == 0)
                     {
                         m_ClientSubs.Remove(_pDataFieldUniqueMgr);
 
@@ -201,9 +198,9 @@ namespace WCFMarketDataServer
 
                     if (m_ClientSubs.ContainsKey(_pDataFieldUniqueMgr) == true)
                     {
-                        _pih = m_ClientSubs[_pDataFieldUniqueMgr];
+                        _pClientRoutes = m_ClientSubs[_pDataFieldUniqueMgr];
 
-                        foreach (var kv in _pih)
+                        foreach (var kv in _pClientRoutes)
                         {
                             try
                             {
@@ -213,9 +210,9 @@ namespace WCFMarketDataServer
                             {
                                 CMarkerConfig.LogExcptn(e);
 
-                                // A failing callback is not removed here while _pih is enumerated;
-                                // an unsubscribe message is queued instead and handled later on
-                                // this thread.
+                                // A failing callback is not removed here while _pClientRoutes is
+                                // enumerated; an unsubscribe message is queued instead and handled
+                                // later on this thread.
                                 CGenericMsg pCGenericMsg = new CGenericMsg(eMsgType.eUnsubscribeConnection);
 
                                 pCGenericMsg["iclientcallback"] = kv.Key;

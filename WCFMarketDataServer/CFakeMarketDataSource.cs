@@ -2,9 +2,6 @@ using System;
 using System.Threading;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime;
-using System.ServiceModel;
-using System.ServiceModel.Description;
 
 namespace WCFMarketDataServer
 {
@@ -105,7 +102,7 @@ namespace WCFMarketDataServer
 
                     // Picks the n-th entry of the field dictionary by enumeration order; with
                     // three fields, iDataField is 0, 1 or 2.
-                    DataFieldDef pDataFieldDef = DataFieldDefDictionary.g_IndexLookup.AsQueryable().ElementAt(iDataField).Value;
+                    DataFieldDef pDataFieldDef = DataFieldDefDictionary.g_IndexLookup.ElementAt(iDataField).Value;
 
                     // Randomly pick a symbol
                     pDataFieldUniqueMgr.m_sSymbol = g_Symbols[pRand.Next(0, g_Symbols.Length)];
@@ -160,9 +157,7 @@ namespace WCFMarketDataServer
                 return;
             }
 
-            ParameterizedThreadStart ts = new ParameterizedThreadStart(Engine);
-
-            m_WorkerThread = new Thread(ts);
+            m_WorkerThread = new Thread(Engine);
 
             // Background so the thread cannot keep the process alive after Main returns.
             m_WorkerThread.IsBackground = true;

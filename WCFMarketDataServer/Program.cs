@@ -16,7 +16,6 @@ namespace WCFMarketDataServer
 
         static void Main(string[] args)
         {
-            // Step 1 Create a URI to serve as the base address.
             ServiceHost pServiceHost = null;
 
             try
@@ -39,11 +38,9 @@ namespace WCFMarketDataServer
                 CMarkerConfig.LogInfo("Creating URI...");
                 Uri pBaseAddress = new Uri("net.tcp://localhost:8080/MarketData");
 
-                // Step 2 Create a ServiceHost instance
                 CMarkerConfig.LogInfo("Creating ServiceHost...");
                 pServiceHost = new ServiceHost(typeof(CMarketDataManager), pBaseAddress);
 
-                // Step 3 Add a service endpoint.
                 NetTcpBinding pTcpBinding = new NetTcpBinding(SecurityMode.Transport);
                 CMarkerConfig.LogInfo("Adding Endpoint...");
                 pServiceHost.AddServiceEndpoint(typeof(IMarketData), pTcpBinding, pBaseAddress);
@@ -74,7 +71,6 @@ namespace WCFMarketDataServer
                 Console.WriteLine("{2} - Exception: {0} - Stack: {1}", e.Message, e.StackTrace, e.ToString());
             }
 
-            // Step 5 Start the service.
             Console.WriteLine("*** Service running. Press <ENTER> to end. ****");
 
             Console.ReadLine();

@@ -38,7 +38,7 @@ namespace WFCTickerWindow
             if (rTickUpdate.m_sHopDiagMsgs != null)
             {
                 // Each hop gets a trailing " - "; a null list leaves the trace empty.
-                Array.ForEach(rTickUpdate.m_sHopDiagMsgs, new Action<string>(sValue => sListVerbose += sValue + " - "));
+                Array.ForEach(rTickUpdate.m_sHopDiagMsgs, sValue => sListVerbose += sValue + " - ");
             }
 
             // {4} is the load type and {3} the value. A price gives, e.g., "TickUpdate: -XY    -
